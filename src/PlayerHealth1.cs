@@ -12,6 +12,7 @@ public class PlayerHealth1 : MonoBehaviour {
 	public bool dehydrated;
 	public bool freezing;
 	public bool drowning;
+	public float health = 100f;
 	void Awake () 
 	{
 		uniStormSystem = GameObject.Find ("UniStormSystemEditor");
@@ -88,5 +89,6 @@ public class PlayerHealth1 : MonoBehaviour {
 	}
 	public void Addhealthsmallfood (int healthadded)
 	{
+		health += healthadded;
 	}
 }

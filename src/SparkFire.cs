@@ -47,11 +47,11 @@ public class SparkFire: MonoBehaviour
 		if( other.tag == "BowDrill") {
 			insideTrigger = true;
 			ActiveVehicle ();
-			// The bow drill is reparented under Binit, and a fresh bow drill prefab goes back into
-			// the inventory.
+			// The bow drill is reparented under Binit, and a fresh copy of the bow drill prefab goes
+			// back into the inventory.
 			other.transform.parent = Binit.transform;
 			var bowdrillswap = (GameObject)Instantiate(bowdrill);
-			UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(bowdrill);
+			UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(bowdrillswap);
 			UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
 		}
 	}
