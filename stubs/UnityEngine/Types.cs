@@ -85,7 +85,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None,
 		E,
 		F
 	}
