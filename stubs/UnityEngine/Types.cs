@@ -44,11 +44,6 @@ namespace UnityEngine
 			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
 		}
 
-		public static Vector3 operator *(Vector3 v, float d)
-		{
-			return new Vector3(v.x * d, v.y * d, v.z * d);
-		}
-
 		public static implicit operator Vector3(Vector2 v)
 		{
 			return new Vector3(v.x, v.y, 0);
