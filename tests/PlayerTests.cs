@@ -10,7 +10,6 @@ public class PlayerTests : Scene
 {
 	PlayerHealth1 Health(GameObject body)
 	{
-		Weather();
 		var health = Make("PPLAYER").AddComponent<PlayerHealth1>();
 		health.AdvancedPlayerMobile = body;
 		return health;
@@ -22,9 +21,9 @@ public class PlayerTests : Scene
 		var body = Make("AdvancedPlayerMobile");
 		var degenerator = body.AddComponent<vp_Degenerator>();
 		degenerator.enabled = false;
-		var health = Health(body);
-		var weather = GameObject.Find("UniStormSystemEditor").GetComponent<UniStormMobileWeatherSystem_C>();
+		var weather = Weather();
 		weather.temperature = 51;
+		var health = Health(body);
 		Engine.Frame(0.5f);
 
 		health.Freezing();
@@ -43,6 +42,7 @@ public class PlayerTests : Scene
 		var body = Make("AdvancedPlayerMobile");
 		var poison = body.AddComponent<poisioned>();
 		poison.enabled = false;
+		Weather();
 		var health = Health(body);
 		Engine.Frame(0.5f);
 
