@@ -442,9 +442,9 @@ public class AttatchToHook : MonoBehaviour {
 		// A new System.Random on each call is seeded from the clock, so calls made very close
 		// together can pick the same point.
 		System.Random random = new System.Random ();
-		// Next(12) returns 0 to 11, so case 12 is never reached. SpawnPoints needs at least 12
+		// Next(13) returns 0 to 12, one case for each spawn point. SpawnPoints needs at least 13
 		// entries or the chosen index throws.
-		int randomNumber = random.Next (12);
+		int randomNumber = random.Next (13);
 
 		switch (randomNumber) {
 

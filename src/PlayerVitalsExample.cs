@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The player's water, food and warmth, up to 100 each. Drinking and eating raise them at once;
-/// between AtFire and NotAtFire warmth rises every frame.
+/// a frame after AtFire was called warms the player, as a lit fire calls it on every physics step,
+/// and NotAtFire stops the warming at once.
 /// </summary>
 public class PlayerVitalsExample : MonoBehaviour {
 
@@ -19,6 +20,7 @@ public class PlayerVitalsExample : MonoBehaviour {
 			if (Warmth > 100) {
 				Warmth = 100;
 			}
+			atFire = false;
 		}
 	}
 

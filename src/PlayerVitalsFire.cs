@@ -25,9 +25,4 @@ public class PlayerVitalsFire : MonoBehaviour {
 			AdvancedPlayerMobile.GetComponent<PlayerVitalsExample>().NotAtFire();
 		}
 	}
-
-	// A spent fire stops warming a player who still stands in it.
-	void OnDisable () {
-		AdvancedPlayerMobile.GetComponent<PlayerVitalsExample>().NotAtFire();
-	}
 }

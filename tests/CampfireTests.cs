@@ -124,31 +124,33 @@ public class CampfireTests : Scene
 	public void FireBurnsDownLogByLogThenStopsCookingAndWarmingAndIsRemoved()
 	{
 		var vitals = Vitals();
+		vitals.Warmth = 0;
+		var player = Body("PPLAYER", "PPLAYER");
 		var cooking = messages.GetComponent<CookingSmeltingInfo>();
 		cooking.FireReadyForCooking = true;
 		foreach (var script in Switched())
 			script.enabled = true;
 		fire.GetComponent<BoilWaterTrigger>().enabled = true;
 		Engine.Frame(1);
-		Engine.Stay(Body("PPLAYER", "PPLAYER"), fire);
 
-		Run(379, 1);
+		Stand(player, fire, 379);
 		Assert.Equal("Time Left:119", burning.FireWoodLitText.text);
 		for (int log = 1; log <= 9; log++)
 		{
 			Assert.Equal(log <= 7, Burning("burntlog" + log).activeSelf);
 			Assert.Equal(log > 7, Burning("normallog" + log).activeSelf);
 		}
-		Assert.True(vitals.atFire);
+		Assert.Equal(100f, vitals.Warmth);
 
-		Run(120, 1);
+		Stand(player, fire, 120);
 		Assert.True(burning.Ashpile.activeSelf && burning.BurntWood2.activeSelf);
 		Assert.False(burning.FireEffects.activeSelf || burning.FireWood.activeSelf);
 		Assert.All(new Behaviour[] { burning, fire.GetComponent<PlayerVitalsFire>(), fire.GetComponent<CookingTrigger>(),
 			fire.GetComponent<BoilWaterTrigger>() }, script => Assert.False(script.enabled));
 		Assert.False(cooking.FireReadyForCooking);
-		Assert.False(vitals.atFire);
-		Run(9, 1);
+		vitals.Warmth = 50;
+		Stand(player, fire, 9);
+		Assert.Equal(50f, vitals.Warmth);
 		Assert.True(crafted != null);
 		Run(1, 1);
 		Assert.True(crafted == null);
@@ -162,13 +164,12 @@ public class CampfireTests : Scene
 		var player = Body("PPLAYER", "PPLAYER");
 		Engine.Frame(1);
 
-		Engine.Stay(player, fire);
-		Run(5, 1);
+		Stand(player, fire, 5);
 		Assert.Equal(50f, vitals.Warmth);
 		fire.GetComponent<PlayerVitalsFire>().enabled = true;
-		Engine.Stay(player, fire);
-		Run(10, 1);
+		Stand(player, fire, 10);
 		Assert.Equal(60f, vitals.Warmth);
+		Engine.Stay(player, fire);
 		Engine.Exit(player, fire);
 		Run(5, 1);
 		Assert.Equal(60f, vitals.Warmth);

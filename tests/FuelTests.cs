@@ -135,15 +135,22 @@ public class FuelTests : Scene
 		Assert.False(fireplace.AddWoodButton.activeSelf);
 		Engine.Frame(1);
 		Assert.True(fireplace.Flames.activeSelf && fireplace.FirePlaceLit);
+		vitals.Warmth = 0;
+		Stand(player, fireplace.gameObject, 10);
+		Assert.Equal(10f, vitals.Warmth);
 		Engine.Stay(player, fireplace.gameObject);
-		Assert.True(vitals.atFire);
 		Engine.Exit(player, fireplace.gameObject);
-		Assert.False(vitals.atFire);
+		Run(478, 1);
+		Assert.Equal(10f, vitals.Warmth);
 
-		Run(498, 1);
+		// The player stays on while the fire goes out; the warming stops with the flames.
+		Stand(player, fireplace.gameObject, 10);
 		Assert.True(fireplace.Flames.activeSelf);
-		Run(1, 1);
+		Stand(player, fireplace.gameObject, 1);
 		Assert.False(fireplace.Flames.activeSelf);
+		var warmth = vitals.Warmth;
+		Stand(player, fireplace.gameObject, 20);
+		Assert.Equal(warmth, vitals.Warmth);
 		var charcoal = GameObject.Find("Charcoal(Clone)");
 		Assert.Equal(fireplace.spawncharcpos.transform.position, charcoal.transform.position);
 		charcoal.name = "FirstCharcoal";

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -95,12 +96,17 @@ public class LootTests : Scene
 	public void LootGoesBackToOneOfItsSpawnPoints()
 	{
 		var loot = Floating("Crate");
-		loot.SpawnPoints = Enumerable.Range(0, 12).Select(point => Make("SpawnPoint" + point)).ToArray();
-		for (int point = 0; point < 12; point++)
+		loot.SpawnPoints = Enumerable.Range(0, 13).Select(point => Make("SpawnPoint" + point)).ToArray();
+		for (int point = 0; point < 13; point++)
 			loot.SpawnPoints[point].transform.position = new Vector3(point, 1, 0);
 
-		loot.BacktoSpawnPointPosition();
-		Assert.Contains(loot.transform.position, loot.SpawnPoints.Select(point => point.transform.position));
+		var reached = new HashSet<Vector3>();
+		for (int call = 0; call < 300; call++)
+		{
+			loot.BacktoSpawnPointPosition();
+			reached.Add(loot.transform.position);
+		}
+		Assert.Equal(loot.SpawnPoints.Select(point => point.transform.position).ToHashSet(), reached);
 	}
 
 	[Fact]

@@ -54,6 +54,16 @@ public abstract class Scene
 			Engine.Frame(step);
 	}
 
+	/// <summary>The mover stays in the trigger on each one-second frame, as the physics step sends it.</summary>
+	protected static void Stand(GameObject mover, GameObject trigger, float seconds)
+	{
+		for (float passed = 0; passed < seconds; passed++)
+		{
+			Engine.Stay(mover, trigger);
+			Engine.Frame(1);
+		}
+	}
+
 	/// <summary>Blank objects for the scene art that a script holds in its unset GameObject fields.</summary>
 	protected static List<GameObject> Fill(Component script, GameObject parent = null)
 	{
