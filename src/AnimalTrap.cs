@@ -42,10 +42,13 @@ public class AnimalTrap : MonoBehaviour
 	void Update ()
 	{
 		// minuteCounter stays at 59 or above for several frames, so AddHour blocks repeat
-		// scheduling until addanhour runs two seconds later and clears it.
+		// scheduling until the counter leaves 59; addanhour runs two seconds after it is scheduled.
 		if (uniStormSystem.minuteCounter >= 59 && AddHour == false) {
 			AddHour = true;
 			Invoke ("addanhour", 2);
+		}
+		if (uniStormSystem.minuteCounter < 59) {
+			AddHour = false;
 		}
 
 		// From 20 to 99 hours the trap shows as closed. For example, after 20 hours the catch can
@@ -79,7 +82,6 @@ public class AnimalTrap : MonoBehaviour
 	public void addanhour ()
 	{
 		hourspast += 1;
-		AddHour = false;
 	}
 	
 	public void CaughtAnimal ()

@@ -23,9 +23,8 @@ public class BurnShelter : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Binds to the first object named Sheltertent(Clone) in the scene, not necessarily the one
-        // on fire.
-        ShelterTent = GameObject.Find("Sheltertent(Clone)");
+        // The shelter on fire is the one this script is on.
+        ShelterTent = gameObject;
         burnbabyburn = ShelterTent.GetComponent<MeshRenderer>();
         burnbabyburn1 = ShelterTent.GetComponent<MeshCollider>();
         burnbabyburn2 = ShelterTent.GetComponent<BoxCollider>();
@@ -46,10 +45,10 @@ public class BurnShelter : MonoBehaviour
                 // first one to finish destroys the object.
                 if (Firetimer < 2)
                 {
-                    // Renderer and box collider are switched off, but the mesh collider stays
-                    // enabled.
-                    GameObject.Find("Sheltertent(Clone)").GetComponent<MeshRenderer>().enabled = false;
-                    GameObject.Find("Sheltertent(Clone)").GetComponent<BoxCollider>().enabled = false;
+                    // Renderer and both colliders are switched off.
+                    burnbabyburn.enabled = false;
+                    burnbabyburn1.enabled = false;
+                    burnbabyburn2.enabled = false;
                     cover.SetActive(false);
                     Ashpile.SetActive(true);
                     Burntpole1.SetActive(true);

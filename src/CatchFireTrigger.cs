@@ -13,13 +13,12 @@ public class CatchFireTrigger : MonoBehaviour
 
     private void OnTriggerEnter(Collider other)
     {
-        // Any Camoshelter entering starts the burn on the first Sheltertent(Clone) found by name.
+        // A Camoshelter entering starts the burn on that shelter.
         if (other.tag == "Camoshelter")
         {
-            // Throws if no object named Sheltertent(Clone) exists.
-            ShelterTent = GameObject.Find("Sheltertent(Clone)");
+            ShelterTent = other.gameObject;
             burn = ShelterTent.GetComponent<BurnShelter>();
-            GameObject.Find("Sheltertent(Clone)").GetComponent<BurnShelter>().enabled = true;
+            burn.enabled = true;
         }
 
     }

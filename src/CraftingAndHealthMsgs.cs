@@ -17,6 +17,7 @@ public class CraftingAndHealthMsgs : MonoBehaviour
     public GameObject PlayerMessages;
     public bool invehicle;
     public GameObject chopwoodaudio;
+    int msgsShown;
 
    
     void Start()
@@ -95,12 +96,14 @@ public class CraftingAndHealthMsgs : MonoBehaviour
     }
 
     /// <summary>
-    /// Clears the panel five seconds after it starts. Each call starts its own coroutine, so an
-    /// earlier timer can blank a newer message before that message's own five seconds are up.
+    /// Clears the panel five seconds after it starts, unless a newer message has started its own
+    /// five seconds since.
     /// </summary>
     IEnumerator StopMsgs()
     {
+        int shown = ++msgsShown;
         yield return new WaitForSeconds(5);
+        if (shown != msgsShown) yield break;
         PlayerMessages.GetComponent<Image>().enabled = false;
         MsgText.text = string.Empty;
         MsgTextinv.text = string.Empty;
@@ -333,11 +336,14 @@ public class CraftingAndHealthMsgs : MonoBehaviour
         StartCoroutine(StopMsgs());
     }
     /// <summary>
-    /// Identical to StopMsgs, so the same early-clear overlap applies across both kinds of message.
+    /// Identical to StopMsgs and shares its count, so a newer message of either kind keeps the
+    /// panel.
     /// </summary>
     IEnumerator StopItemPickupsMsgs()
     {
+        int shown = ++msgsShown;
         yield return new WaitForSeconds(5);
+        if (shown != msgsShown) yield break;
         PlayerMessages.GetComponent<Image>().enabled = false;
         MsgText.text = string.Empty;
         MsgTextinv.text = string.Empty;

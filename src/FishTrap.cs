@@ -39,11 +39,14 @@ public class FishTrap : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// AddHour blocks further scheduling while minuteCounter stays at 59 or above; the hour
-		// lands two seconds later.
+		// AddHour blocks further scheduling while minuteCounter stays at 59 or above and clears
+		// once it leaves 59; the hour lands two seconds after it is scheduled.
 		if (IsTrapInWater == true && uniStormSystem.minuteCounter >= 59 && AddHour == false) {
 			AddHour = true;
 			Invoke ("addanhour", 2);
+		}
+		if (uniStormSystem.minuteCounter < 59) {
+			AddHour = false;
 		}
 
 		// From 20 to 99 hours the fish is ready. For example, at 20 the player can take it; at 100
@@ -76,7 +79,6 @@ public class FishTrap : MonoBehaviour
 	public void addanhour ()
 	{
 		hourspast += 1;
-		AddHour = false;
 	}
 	
 	public void CaughtFish ()

@@ -55,8 +55,10 @@ public class IsBottleInfire : MonoBehaviour {
 	void Update () {
 
 
-		// Runs every frame while boiled is true, starting a new coroutine each frame.
+		// Setting boiled starts one run; clearing it keeps a second run from showing the message
+		// again after destroy() resets it.
 		if (boiled){
+			boiled = false;
 			StartCoroutine (Startboilingwater());
 		}
 	}

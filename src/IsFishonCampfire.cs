@@ -62,8 +62,10 @@ public class IsFishonCampfire : MonoBehaviour {
 	void Update () {
 	
 
-		// Runs every frame while Cook stays true, starting a new coroutine each frame.
+		// Setting Cook starts one run; clearing it keeps a second run from showing the message
+		// again after destroy() resets it.
 		if (Cook){
+			Cook = false;
 			StartCoroutine (StartCooking());
 		}
 	}

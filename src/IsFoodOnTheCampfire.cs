@@ -39,7 +39,7 @@ public class IsFoodOnTheCampfire : MonoBehaviour {
 		CookedMeat.transform.parent = null;
 		CookedMeat.SetActive (true);
 		
-		
+		msgText.text = noname;
 		
 		Destroy (this.gameObject);
 	}
@@ -48,6 +48,7 @@ public class IsFoodOnTheCampfire : MonoBehaviour {
 		
 		
 		if (Cook){
+			Cook = false;
 			StartCoroutine (StartCooking());
 		}
 	}

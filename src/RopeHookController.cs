@@ -14,6 +14,7 @@ public class RopeHookController : MonoBehaviour {
 	public GameObject GrabHook;
 	public GameObject GrabHookTrigger;
 	public Animation anim;
+	IEnumerator hooking;
 
 	// Use this for initialization
 	void Start () {
@@ -32,7 +33,11 @@ public class RopeHookController : MonoBehaviour {
 
 	public void setHook(){
 
-		StartCoroutine (LetsHook());
+		// A new cast replaces one still in flight, so only the newest restores the arm and button.
+		if (hooking != null)
+			StopCoroutine (hooking);
+		hooking = LetsHook ();
+		StartCoroutine (hooking);
 	}
 
 	IEnumerator LetsHook ()

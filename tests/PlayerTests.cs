@@ -62,24 +62,25 @@ public class PlayerTests : Scene
 	[Fact]
 	public void CamoshelterCatchesFireBurnsToAshAndIsRemoved()
 	{
-		var tent = Make("Sheltertent");
+		var tent = Body("Sheltertent", "Camoshelter");
 		tent.AddComponent<MeshRenderer>();
 		tent.AddComponent<MeshCollider>();
-		tent.AddComponent<BoxCollider>();
 		var prefabBurn = tent.AddComponent<BurnShelter>();
 		prefabBurn.enabled = false;
 		Fill(prefabBurn, tent);
 		foreach (var part in new[] { prefabBurn.Ashpile, prefabBurn.Burntpole1, prefabBurn.Burntpole2, prefabBurn.Burntpole3,
 			prefabBurn.FireEffectstent, prefabBurn.FireEffectstent1, prefabBurn.FireEffectstent2 })
 			part.SetActive(false);
+		var other = Object.Instantiate(tent);
 		var shelter = Object.Instantiate(tent);
 		var burn = shelter.GetComponent<BurnShelter>();
 		var catcher = Body("ShelterCatchesFire");
 		catcher.AddComponent<CatchFireTrigger>();
 		Engine.Frame(1);
 
-		Engine.Enter(Body("Camo", "Camoshelter"), catcher);
+		Engine.Enter(shelter, catcher);
 		Assert.True(burn.enabled);
+		Assert.False(other.GetComponent<BurnShelter>().enabled);
 		Engine.Frame(1);
 		Assert.True(burn.FireEffectstent.activeSelf);
 		Run(19, 1);
@@ -96,12 +97,13 @@ public class PlayerTests : Scene
 		Assert.True(burn.Ashpile.activeSelf && burn.Burntpole1.activeSelf && burn.Burntpole2.activeSelf && burn.Burntpole3.activeSelf);
 		Assert.False(burn.cover.activeSelf || burn.FireEffectstent.activeSelf || burn.FireEffectstent1.activeSelf || burn.FireEffectstent2.activeSelf);
 		Assert.False(shelter.GetComponent<MeshRenderer>().enabled || shelter.GetComponent<BoxCollider>().enabled);
+		Assert.True(other.GetComponent<MeshRenderer>().enabled);
 		Assert.False(prefabBurn.Ashpile.activeSelf);
 		Run(29, 1);
 		Assert.True(shelter != null);
 		Run(1, 1);
 		Assert.True(shelter == null);
-		Assert.True(tent != null);
+		Assert.True(tent != null && other != null);
 	}
 
 	[Fact]
