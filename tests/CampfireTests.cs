@@ -4,8 +4,8 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 6: a crafted campfire, with the burning campfire and its cooking slots inside, all
-/// switched off until it is lit.
+/// A crafted campfire, with the burning campfire and its cooking slots inside, all switched off
+/// until it is lit.
 /// </summary>
 public class CampfireTests : Scene
 {

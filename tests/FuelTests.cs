@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 17 to 20: refuelling, the fuel display, the fireplace and the workbench.
+/// Refuelling, the fuel display, the fireplace and the workbench.
 /// </summary>
 public class FuelTests : Scene
 {

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 13 to 16: floating loot and treasure on the hook, the rope hook and the message panels.
+/// Floating loot and treasure on the hook, the rope hook and the message panels.
 /// </summary>
 public class LootTests : Scene
 {

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 21 to 24: player conditions, the burning shelter, the game's start and the scene helpers.
+/// Player conditions, the burning shelter, the game's start and the scene helpers.
 /// </summary>
 public class PlayerTests : Scene
 {

@@ -4,8 +4,8 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 7 to 12: bottles, drinking, traps, berries and apples, with the HUD texts, the bin and the
-/// weather clock of the scene.
+/// Bottles, drinking, traps, berries and apples, with the HUD texts, the bin and the weather clock
+/// of the scene.
 /// </summary>
 public class WaterAndFoodTests : Scene
 {
