@@ -97,8 +97,8 @@ public class AnimalTrap : MonoBehaviour
 		HelpText.text = "";
 		TrapTextInteract.text = "Empty animal trap";
 		handwater.GetComponent<Image>().enabled = false;
-		var meatreward = (GameObject)Instantiate (AnimalSpawn);
-		inventory.GetComponent<UI_Inventory> ().PickupItem (meatreward.gameObject);
+		var meatreward = Instantiate (AnimalSpawn);
+		inventory.GetComponent<UI_Inventory> ().PickupItem (meatreward);
 		GameCanvas.GetComponent<CraftingAndHealthMsgs> ().AddTrappedAnimalMsgs ();
 		trapdoor.transform.position = trpopen.transform.position;
 		traplatch.SetActive(true);

@@ -56,7 +56,7 @@ public class FirePlaceBurning : MonoBehaviour
 
     public void spawn()
     {
-        GameObject myObj = Instantiate(Charcoal, spawncharcpos.transform.position, spawncharcpos.transform.rotation);
+        Instantiate(Charcoal, spawncharcpos.transform.position, spawncharcpos.transform.rotation);
         dospawn = true;
     }
 

@@ -94,8 +94,8 @@ public class FishTrap : MonoBehaviour
 		HelpText.text = "";
 		TrapTextInteract.text = "Empty fish trap";
 		handwater.GetComponent<Image>().enabled = false;
-		var fishreward = (GameObject)Instantiate (FishSpawn);
-		inventory.GetComponent<UI_Inventory> ().PickupItem (fishreward.gameObject);
+		var fishreward = Instantiate (FishSpawn);
+		inventory.GetComponent<UI_Inventory> ().PickupItem (fishreward);
 		GameCanvas.GetComponent<CraftingAndHealthMsgs> ().AddTrappedFishMsgs ();
 	}
 

@@ -35,8 +35,8 @@ public class FuelFillBoat : MonoBehaviour
 	public void fill ()
 	{
 		BoatEnterTrigger.GetComponent<EnterSpeedBoat> ().FuelFiller (50);
-		var emptybottle = (GameObject)Instantiate (EmptyWaterBottle);
-		UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (emptybottle.gameObject);
+		var emptybottle = Instantiate (EmptyWaterBottle);
+		UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (emptybottle);
 		UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 	}
 }

@@ -35,8 +35,8 @@ public class FuelTruckTrigger : MonoBehaviour
 	public void fill ()
 	{
 		EnterTrigger.GetComponent<EnterPickup> ().FuelFiller (50);
-		var emptybottle = (GameObject)Instantiate (EmptyWaterBottle);
-		UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (emptybottle.gameObject);
+		var emptybottle = Instantiate (EmptyWaterBottle);
+		UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (emptybottle);
 		// DecreaseItem runs after the empty bottle is added to the inventory.
 		UltimateInventoryPro.GetComponent<UI_Inventory> ().DecreaseItem (16, 1);
 		UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();

@@ -50,7 +50,7 @@ public class SparkFire: MonoBehaviour
 			// The bow drill is reparented under Binit, and a fresh copy of the bow drill prefab goes
 			// back into the inventory.
 			other.transform.parent = Binit.transform;
-			var bowdrillswap = (GameObject)Instantiate(bowdrill);
+			var bowdrillswap = Instantiate(bowdrill);
 			UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(bowdrillswap);
 			UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
 		}

@@ -376,13 +376,13 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundshotgun", foundshotgun);
 
             //the shotgun and two ammo packs
-            GameObject crateShotgun = (GameObject)Instantiate(shotgun);
+            GameObject crateShotgun = Instantiate(shotgun);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateShotgun);
 
-            GameObject crateShotgunAmmo = (GameObject)Instantiate(shotgunammo);
+            GameObject crateShotgunAmmo = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateShotgunAmmo);
 
-            GameObject crateShotgunAmmo2 = (GameObject)Instantiate(shotgunammo);
+            GameObject crateShotgunAmmo2 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateShotgunAmmo2);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showshotgunmsg();
@@ -397,13 +397,13 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundcrossbow", foundcrossbow);
 
             //the crossbow and two ammo packs
-            GameObject crateCrossbow = (GameObject)Instantiate(crossbow);
+            GameObject crateCrossbow = Instantiate(crossbow);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateCrossbow);
 
-            GameObject crateArrows = (GameObject)Instantiate(crossbowammo);
+            GameObject crateArrows = Instantiate(crossbowammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateArrows);
 
-            GameObject crateArrows2 = (GameObject)Instantiate(crossbowammo);
+            GameObject crateArrows2 = Instantiate(crossbowammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateArrows2);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showcrossbowmsg();
@@ -418,13 +418,13 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundsmg", foundsmg);
 
             //the smg and two ammo packs
-            GameObject crateSmg = (GameObject)Instantiate(smg);
+            GameObject crateSmg = Instantiate(smg);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateSmg);
 
-            GameObject crateSmgAmmo = (GameObject)Instantiate(smgammo);
+            GameObject crateSmgAmmo = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateSmgAmmo);
 
-            GameObject crateSmgAmmo2 = (GameObject)Instantiate(smgammo);
+            GameObject crateSmgAmmo2 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateSmgAmmo2);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showsmgmsg();
@@ -439,19 +439,19 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundc4", foundc4);
 
             //five c4 charges
-            GameObject crateC4a = (GameObject)Instantiate(c4);
+            GameObject crateC4a = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateC4a);
 
-            GameObject crateC4b = (GameObject)Instantiate(c4);
+            GameObject crateC4b = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateC4b);
 
-            GameObject crateC4c = (GameObject)Instantiate(c4);
+            GameObject crateC4c = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateC4c);
 
-            GameObject crateC4d = (GameObject)Instantiate(c4);
+            GameObject crateC4d = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateC4d);
 
-            GameObject crateC4e = (GameObject)Instantiate(c4);
+            GameObject crateC4e = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateC4e);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showc4cratemsg();
@@ -466,19 +466,19 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundgrenade", foundgrenade);
 
             //five grenades
-            GameObject crateGrenade1 = (GameObject)Instantiate(grenade);
+            GameObject crateGrenade1 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateGrenade1);
 
-            GameObject crateGrenade2 = (GameObject)Instantiate(grenade);
+            GameObject crateGrenade2 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateGrenade2);
 
-            GameObject crateGrenade3 = (GameObject)Instantiate(grenade);
+            GameObject crateGrenade3 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateGrenade3);
 
-            GameObject crateGrenade4 = (GameObject)Instantiate(grenade);
+            GameObject crateGrenade4 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateGrenade4);
 
-            GameObject crateGrenade5 = (GameObject)Instantiate(grenade);
+            GameObject crateGrenade5 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateGrenade5);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showgrenadecratemsg();
@@ -493,19 +493,19 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundbottlebomb", foundbottlebomb);
 
             //five bottle bombs
-            GameObject crateBottle1 = (GameObject)Instantiate(bottlebomb);
+            GameObject crateBottle1 = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateBottle1);
 
-            GameObject crateBottle2 = (GameObject)Instantiate(bottlebomb);
+            GameObject crateBottle2 = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateBottle2);
 
-            GameObject crateBottle3 = (GameObject)Instantiate(bottlebomb);
+            GameObject crateBottle3 = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateBottle3);
 
-            GameObject crateBottle4 = (GameObject)Instantiate(bottlebomb);
+            GameObject crateBottle4 = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateBottle4);
 
-            GameObject crateBottle5 = (GameObject)Instantiate(bottlebomb);
+            GameObject crateBottle5 = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateBottle5);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showbottlebombcratemsg();
@@ -520,19 +520,19 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundmedpack", foundmedpack);
 
             //five med kits
-            GameObject crateMedic1 = (GameObject)Instantiate(medpack);
+            GameObject crateMedic1 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateMedic1);
 
-            GameObject crateMedic2 = (GameObject)Instantiate(medpack);
+            GameObject crateMedic2 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateMedic2);
 
-            GameObject crateMedic3 = (GameObject)Instantiate(medpack);
+            GameObject crateMedic3 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateMedic3);
 
-            GameObject crateMedic4 = (GameObject)Instantiate(medpack);
+            GameObject crateMedic4 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateMedic4);
 
-            GameObject crateMedic5 = (GameObject)Instantiate(medpack);
+            GameObject crateMedic5 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateMedic5);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showmedicalcratemsg();
@@ -547,51 +547,51 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundammopack", foundammopack);
 
             //five shotgun ammo packs
-            GameObject crateShells1 = (GameObject)Instantiate(shotgunammo);
+            GameObject crateShells1 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateShells1);
 
-            GameObject crateShells2 = (GameObject)Instantiate(shotgunammo);
+            GameObject crateShells2 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateShells2);
 
-            GameObject crateShells3 = (GameObject)Instantiate(shotgunammo);
+            GameObject crateShells3 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateShells3);
 
-            GameObject crateShells4 = (GameObject)Instantiate(shotgunammo);
+            GameObject crateShells4 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateShells4);
 
-            GameObject crateShells5 = (GameObject)Instantiate(shotgunammo);
+            GameObject crateShells5 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateShells5);
 
             //five assault rifle ammo packs
-            GameObject crateRifleAmmo1 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject crateRifleAmmo1 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateRifleAmmo1);
 
-            GameObject crateRifleAmmo2 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject crateRifleAmmo2 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateRifleAmmo2);
 
-            GameObject crateRifleAmmo3 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject crateRifleAmmo3 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateRifleAmmo3);
 
-            GameObject crateRifleAmmo4 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject crateRifleAmmo4 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateRifleAmmo4);
 
-            GameObject crateRifleAmmo5 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject crateRifleAmmo5 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateRifleAmmo5);
 
             //five smg ammo packs
-            GameObject crateSmgAmmo1 = (GameObject)Instantiate(smgammo);
+            GameObject crateSmgAmmo1 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateSmgAmmo1);
 
-            GameObject crateSmgAmmo2 = (GameObject)Instantiate(smgammo);
+            GameObject crateSmgAmmo2 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateSmgAmmo2);
 
-            GameObject crateSmgAmmo3 = (GameObject)Instantiate(smgammo);
+            GameObject crateSmgAmmo3 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateSmgAmmo3);
 
-            GameObject crateSmgAmmo4 = (GameObject)Instantiate(smgammo);
+            GameObject crateSmgAmmo4 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateSmgAmmo4);
 
-            GameObject crateSmgAmmo5 = (GameObject)Instantiate(smgammo);
+            GameObject crateSmgAmmo5 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(crateSmgAmmo5);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showammocratemsg();
@@ -753,15 +753,15 @@ public class TreasureItem : MonoBehaviour {
             foundshotgun = 1;
             PlayerPrefs.SetInt("foundshotgun", foundshotgun);
             //shotgun pickup
-            GameObject gun = (GameObject)Instantiate(shotgun);
+            GameObject gun = Instantiate(shotgun);
             inventory.GetComponent<UI_Inventory>().PickupItem(gun);
 
             //shotgun ammo pickup
-            GameObject ammo = (GameObject)Instantiate(shotgunammo);
+            GameObject ammo = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(ammo);
 
             //2nd shotgun ammo pickup
-            GameObject ammo2 = (GameObject)Instantiate(shotgunammo);
+            GameObject ammo2 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(ammo2);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showshotgunmsg();
@@ -781,15 +781,15 @@ public class TreasureItem : MonoBehaviour {
 
             PlayerPrefs.SetInt("foundcrossbow", foundcrossbow);
             //crossbow for pickup
-            GameObject cross = (GameObject)Instantiate(crossbow);
+            GameObject cross = Instantiate(crossbow);
             inventory.GetComponent<UI_Inventory>().PickupItem(cross);
 
             //crossbow ammo for pickup
-            GameObject arrows = (GameObject)Instantiate(crossbowammo);
+            GameObject arrows = Instantiate(crossbowammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(arrows);
 
             //crossbow ammo for pickup
-            GameObject arrows2 = (GameObject)Instantiate(crossbowammo);
+            GameObject arrows2 = Instantiate(crossbowammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(arrows2);
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showcrossbowmsg();
             Pickupsound.Play();
@@ -804,15 +804,15 @@ public class TreasureItem : MonoBehaviour {
             foundsmg = 1;
             PlayerPrefs.SetInt("foundsmg", foundsmg);
             //smg to be picked
-            GameObject smguns = (GameObject)Instantiate(smg);
+            GameObject smguns = Instantiate(smg);
             inventory.GetComponent<UI_Inventory>().PickupItem(smguns);
 
             //smg ammo
-            GameObject smgammos = (GameObject)Instantiate(smgammo);
+            GameObject smgammos = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(smgammos);
 
             //smg ammo
-            GameObject smgammos2 = (GameObject)Instantiate(smgammo);
+            GameObject smgammos2 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(smgammos2);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showsmgmsg();
@@ -828,26 +828,26 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundc4", foundc4);
 
             //c4 for pick up
-            GameObject c4explosive = (GameObject)Instantiate(c4);
+            GameObject c4explosive = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(c4explosive);
 
             //2nd c4 for pick up
 
-            GameObject c4explosive2 = (GameObject)Instantiate(c4);
+            GameObject c4explosive2 = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(c4explosive2);
 
             //3rd c4 for pick up
-            GameObject c4explosive3 = (GameObject)Instantiate(c4);
+            GameObject c4explosive3 = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(c4explosive3);
 
 
             //4th c4 for pick up
-            GameObject c4explosive4 = (GameObject)Instantiate(c4);
+            GameObject c4explosive4 = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(c4explosive4);
 
 
             //5th c4 for pick up
-            GameObject c4explosive5 = (GameObject)Instantiate(c4);
+            GameObject c4explosive5 = Instantiate(c4);
             inventory.GetComponent<UI_Inventory>().PickupItem(c4explosive5);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showc4cratemsg();
@@ -863,23 +863,23 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundgrenade", foundgrenade);
 
             //grenade for pick up
-            GameObject hegrenade = (GameObject)Instantiate(grenade);
+            GameObject hegrenade = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(hegrenade);
 
             //2rd grenade for pick up
-            GameObject hegrenade1 = (GameObject)Instantiate(grenade);
+            GameObject hegrenade1 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(hegrenade1);
 
             //3rd grenade for pick up
-            GameObject hegrenade2 = (GameObject)Instantiate(grenade);
+            GameObject hegrenade2 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(hegrenade2);
 
             //4rd grenade for pick up
-            GameObject hegrenade3 = (GameObject)Instantiate(grenade);
+            GameObject hegrenade3 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(hegrenade3);
 
             //5th grenade for pick up
-            GameObject hegrenade4 = (GameObject)Instantiate(grenade);
+            GameObject hegrenade4 = Instantiate(grenade);
             inventory.GetComponent<UI_Inventory>().PickupItem(hegrenade4);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showgrenadecratemsg();
@@ -896,25 +896,25 @@ public class TreasureItem : MonoBehaviour {
             PlayerPrefs.SetInt("foundbottlebomb", foundbottlebomb);
 
             //bottle bomb for pickup
-            GameObject bottleexplosiveone = (GameObject)Instantiate(bottlebomb);
+            GameObject bottleexplosiveone = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(bottleexplosiveone);
 
             //2nd  bottle bomb for pickup
-            GameObject bottleexplosivetwo = (GameObject)Instantiate(bottlebomb);
+            GameObject bottleexplosivetwo = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(bottleexplosivetwo);
 
 
             //3rd  bottle bomb for pickup
-            GameObject bottleexplosivethree = (GameObject)Instantiate(bottlebomb);
+            GameObject bottleexplosivethree = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(bottleexplosivethree);
 
             //4th bottle bomb for pickup
-            GameObject bottleexplosivefour = (GameObject)Instantiate(bottlebomb);
+            GameObject bottleexplosivefour = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(bottleexplosivefour);
 
 
             //5th bottle bomb for pickup
-            GameObject bottleexplosivefive = (GameObject)Instantiate(bottlebomb);
+            GameObject bottleexplosivefive = Instantiate(bottlebomb);
             inventory.GetComponent<UI_Inventory>().PickupItem(bottleexplosivefive);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showbottlebombcratemsg();
@@ -928,26 +928,26 @@ public class TreasureItem : MonoBehaviour {
             foundmedpack = 1;
             PlayerPrefs.SetInt("foundmedpack", foundmedpack);
             //med kit pack for pick up
-            GameObject medic1 = (GameObject)Instantiate(medpack);
+            GameObject medic1 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(medic1);
 
             //2nd med kit pack for pick up
-            GameObject medic2 = (GameObject)Instantiate(medpack);
+            GameObject medic2 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(medic2);
 
 
             //3rd med kit pack for pick up
-            GameObject medic3 = (GameObject)Instantiate(medpack);
+            GameObject medic3 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(medic3);
 
 
             //4nd med kit pack for pick up
-            GameObject medic4 = (GameObject)Instantiate(medpack);
+            GameObject medic4 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(medic4);
 
 
             //5rd med kit pack for pick up
-            GameObject medic5 = (GameObject)Instantiate(medpack);
+            GameObject medic5 = Instantiate(medpack);
             inventory.GetComponent<UI_Inventory>().PickupItem(medic5);
 
 
@@ -963,71 +963,71 @@ public class TreasureItem : MonoBehaviour {
             foundammopack = 1;
             PlayerPrefs.SetInt("foundammopack", foundammopack);
             //shotgun ammo for pick up
-            GameObject shotgunammo1 = (GameObject)Instantiate(shotgunammo);
+            GameObject shotgunammo1 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(shotgunammo1);
 
             //shotgun ammo2 for pick up
-            GameObject shotgunammo2 = (GameObject)Instantiate(shotgunammo);
+            GameObject shotgunammo2 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(shotgunammo2);
 
             //shotgun ammo3 for pick up
-            GameObject shotgunammo3 = (GameObject)Instantiate(shotgunammo);
+            GameObject shotgunammo3 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(shotgunammo3);
 
 
             //shotgun ammo4 for pick up
-            GameObject shotgunammo4 = (GameObject)Instantiate(shotgunammo);
+            GameObject shotgunammo4 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(shotgunammo4);
 
             //shotgun ammo5 for pick up
-            GameObject shotgunammo5 = (GameObject)Instantiate(shotgunammo);
+            GameObject shotgunammo5 = Instantiate(shotgunammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(shotgunammo5);
 
 
             //assault ammo
-            GameObject assaultammo1 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject assaultammo1 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(assaultammo1);
 
             //assault ammo
-            GameObject assaultammo2 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject assaultammo2 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(assaultammo2);
 
             //assault ammo
-            GameObject assaultammo3 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject assaultammo3 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(assaultammo3);
 
             //assault ammo
-            GameObject assaultammo4 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject assaultammo4 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(assaultammo4);
 
             //assault ammo
-            GameObject assaultammo5 = (GameObject)Instantiate(assaultrifleammo);
+            GameObject assaultammo5 = Instantiate(assaultrifleammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(assaultammo5);
 
             //smg 
 
-            GameObject smgammo1 = (GameObject)Instantiate(smgammo);
+            GameObject smgammo1 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(smgammo1);
 
             //smg 
 
-            GameObject smgammo2 = (GameObject)Instantiate(smgammo);
+            GameObject smgammo2 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(smgammo2);
 
             //smg 
 
-            GameObject smgammo3 = (GameObject)Instantiate(smgammo);
+            GameObject smgammo3 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(smgammo3);
 
 
             //smg 
 
-            GameObject smgammo4 = (GameObject)Instantiate(smgammo);
+            GameObject smgammo4 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(smgammo4);
 
             //smg 
 
-            GameObject smgammo5 = (GameObject)Instantiate(smgammo);
+            GameObject smgammo5 = Instantiate(smgammo);
             inventory.GetComponent<UI_Inventory>().PickupItem(smgammo5);
 
             HookPickupsMsgs.GetComponent<HookLootMsgs>().Showammocratemsg();

@@ -17,8 +17,6 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public GameObject gameObject { get { return this; } }
-
 		/// <summary>
 		/// An object is active in the hierarchy only while its parents are.
 		/// </summary>

@@ -39,8 +39,8 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
 		{
 			// Refuel happens on entry, so each can that enters counts once.
 			EnterPlane.GetComponent<EnterAirPlane> ().FuelFiller (50);
-			var emptybottle = (GameObject)Instantiate (EmptyWaterBottle);
-			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (emptybottle.gameObject);
+			var emptybottle = Instantiate (EmptyWaterBottle);
+			UltimateInventoryPro.GetComponent<UI_Inventory> ().PickupItem (emptybottle);
 			UltimateInventoryPro.GetComponent<UI_Inventory> ().UpdateInventoryUI ();
 		}
 	}
