@@ -64,7 +64,7 @@ public class AnimalTrap : MonoBehaviour
 			insideTrigger = false;
 			HelpText.text = "";
 			TrapTextInteract.text = "";
-			handwater.GetComponent<Image>().enabled = false;
+			handwater.enabled = false;
 			GetComponent<PassToBin> ().SendToBin();
 		}
 
@@ -72,7 +72,7 @@ public class AnimalTrap : MonoBehaviour
 		if (AnimalCaught == true && insideTrigger == true) {
 			TrapTextInteract.text = "You trapped a rabbit";
 			HelpText.text = "Take Meat ?";
-			handwater.GetComponent<Image>().enabled = true;
+			handwater.enabled = true;
 			if (ControlFreak2.CF2Input.GetKeyUp (InteractionKey)) {
 				TakeAnimal ();
 			}
@@ -96,7 +96,7 @@ public class AnimalTrap : MonoBehaviour
 		AnimalCaught = false;
 		HelpText.text = "";
 		TrapTextInteract.text = "Empty animal trap";
-		handwater.GetComponent<Image>().enabled = false;
+		handwater.enabled = false;
 		var meatreward = Instantiate (AnimalSpawn);
 		inventory.GetComponent<UI_Inventory> ().PickupItem (meatreward);
 		GameCanvas.GetComponent<CraftingAndHealthMsgs> ().AddTrappedAnimalMsgs ();
@@ -117,7 +117,7 @@ public class AnimalTrap : MonoBehaviour
 			insideTrigger = true;
 			TrapTextInteract.text = "You trapped a rabbit";
 			HelpText.text = "Take Meat ?";
-			handwater.GetComponent<Image>().enabled = true;
+			handwater.enabled = true;
 		}
 	}
 	void OnTriggerExit (Collider other)
@@ -126,7 +126,7 @@ public class AnimalTrap : MonoBehaviour
 			insideTrigger = false;
 			HelpText.text = "";
 			TrapTextInteract.text = "";
-			handwater.GetComponent<Image>().enabled = false;
+			handwater.enabled = false;
 		}
 	}
 }

@@ -37,7 +37,7 @@ public class DrinkWaterTrigger : MonoBehaviour
 		if (other.tag == "PPLAYER") {
 			insideTrigger = true;
 			HelpText.text = "Drink Fresh Water ?";
-			handwater.GetComponent<Image>().enabled = true;
+			handwater.enabled = true;
 		}
 		if (other.tag == "Emptybtl") {
 			other.GetComponent<IsBottleinWater> ().BottleFilledWithFreshWater ();
@@ -54,7 +54,7 @@ public class DrinkWaterTrigger : MonoBehaviour
 		if (other.tag == "PPLAYER") {
 			insideTrigger = false;
 			HelpText.text = "";
-			handwater.GetComponent<Image>().enabled = false;
+			handwater.enabled = false;
 		}
 	}
 }

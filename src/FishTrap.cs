@@ -61,14 +61,14 @@ public class FishTrap : MonoBehaviour
 			insideTrigger = false;
 			HelpText.text = "";
 			TrapTextInteract.text = "";
-			handwater.GetComponent<Image>().enabled = false;
+			handwater.enabled = false;
 			GetComponent<PassToBin> ().SendToBin();
 		}
 
 		if (FishCaught == true && insideTrigger == true) {
 			TrapTextInteract.text = "You trapped a fish";
 			HelpText.text = "Take fish ?";
-			handwater.GetComponent<Image>().enabled = true;
+			handwater.enabled = true;
 			// GetKeyUp fires once per release, so one press takes one fish.
 			if (ControlFreak2.CF2Input.GetKeyUp (InteractionKey)) {
 				TakeFish ();
@@ -93,7 +93,7 @@ public class FishTrap : MonoBehaviour
 		FishCaught = false;
 		HelpText.text = "";
 		TrapTextInteract.text = "Empty fish trap";
-		handwater.GetComponent<Image>().enabled = false;
+		handwater.enabled = false;
 		var fishreward = Instantiate (FishSpawn);
 		inventory.GetComponent<UI_Inventory> ().PickupItem (fishreward);
 		GameCanvas.GetComponent<CraftingAndHealthMsgs> ().AddTrappedFishMsgs ();
@@ -110,7 +110,7 @@ public class FishTrap : MonoBehaviour
 			insideTrigger = true;
 			TrapTextInteract.text = "You trapped a fish";
 			HelpText.text = "Take fish ?";
-			handwater.GetComponent<Image>().enabled = true;
+			handwater.enabled = true;
 		}
 	}
 	void OnTriggerExit (Collider other)
@@ -119,7 +119,7 @@ public class FishTrap : MonoBehaviour
 			insideTrigger = false;
 			HelpText.text = "";
 			TrapTextInteract.text = "";
-			handwater.GetComponent<Image>().enabled = false;
+			handwater.enabled = false;
 		}
 	}
 }
