@@ -17,17 +17,17 @@ public class BurnShelter : MonoBehaviour
     public GameObject cover;
     GameObject ShelterTent;
     public GameObject Ashpile;
-    MeshRenderer burnbabyburn;
-    MeshCollider burnbabyburn1;
-    BoxCollider burnbabyburn2;
+    MeshRenderer shelterRenderer;
+    MeshCollider shelterMeshCollider;
+    BoxCollider shelterBoxCollider;
     // Use this for initialization
     void Start()
     {
         // The shelter on fire is the one this script is on.
         ShelterTent = gameObject;
-        burnbabyburn = ShelterTent.GetComponent<MeshRenderer>();
-        burnbabyburn1 = ShelterTent.GetComponent<MeshCollider>();
-        burnbabyburn2 = ShelterTent.GetComponent<BoxCollider>();
+        shelterRenderer = ShelterTent.GetComponent<MeshRenderer>();
+        shelterMeshCollider = ShelterTent.GetComponent<MeshCollider>();
+        shelterBoxCollider = ShelterTent.GetComponent<BoxCollider>();
         FireEffectstent.SetActive(true);
     }
 
@@ -46,9 +46,9 @@ public class BurnShelter : MonoBehaviour
                 if (Firetimer < 2)
                 {
                     // Renderer and both colliders are switched off.
-                    burnbabyburn.enabled = false;
-                    burnbabyburn1.enabled = false;
-                    burnbabyburn2.enabled = false;
+                    shelterRenderer.enabled = false;
+                    shelterMeshCollider.enabled = false;
+                    shelterBoxCollider.enabled = false;
                     cover.SetActive(false);
                     Ashpile.SetActive(true);
                     Burntpole1.SetActive(true);

@@ -27,7 +27,7 @@ public class DisableObjectsOnStart : MonoBehaviour
     }
 
 
-    IEnumerator Example()
+    IEnumerator DisableStuff()
     {
         yield return new WaitForSeconds(5);
         foreach (GameObject deactivatables in stufftodisable)
@@ -36,14 +36,14 @@ public class DisableObjectsOnStart : MonoBehaviour
             // While DeadMan stays true, Update starts a new coroutine every frame; it is reset
             // only after the five-second wait.
             DeadMan = false;
-            StopCoroutine(Example());
+            StopCoroutine(DisableStuff());
         }
     }
     void Update()
     {
         if (DeadMan == true)
         {
-            StartCoroutine(Example());
+            StartCoroutine(DisableStuff());
         }
     }
 }
